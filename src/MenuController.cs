@@ -546,6 +546,11 @@ public class MenuController : MonoBehaviour {
 			}
 		}
 		
+		// One press of Escape does one thing: the quit prompt opens only if no panel was open as this
+		// frame began, and closes only if it was already open then.
+		bool isPanelOpen = SettingsPanel.activeInHierarchy || SettingsPanelChinese.activeInHierarchy || QuitPanel.activeInHierarchy || QuitPanelChinese.activeInHierarchy
+			|| MissionPanel.activeInHierarchy || MissionPanelChinese.activeInHierarchy || StorePanel.activeInHierarchy || StorePanelChinese.activeInHierarchy;
+
 		// check for setting panel
 		// if setting panel is active
 		// if escape key is pressed by the user
@@ -642,7 +647,7 @@ public class MenuController : MonoBehaviour {
 		// show the quit status panel
 		if(!SettingsPanel.activeInHierarchy && !SettingsPanelChinese.activeInHierarchy && !QuitPanel.activeInHierarchy
 			&& !QuitPanelChinese.activeInHierarchy && !MissionPanel.activeInHierarchy && !StorePanel.activeInHierarchy
-			&& !selectControlScreen.activeInHierarchy && Input.GetKeyDown(KeyCode.Escape))
+			&& !selectControlScreen.activeInHierarchy && Input.GetKeyDown(KeyCode.Escape) && !isPanelOpen)
 		{
 			// set the the time scale to 0 , hence game will be paused 
 			Time.timeScale = 0;
@@ -697,7 +702,7 @@ public class MenuController : MonoBehaviour {
 		{
 			// Escape is ignored while the control scheme screen is open, so it cannot close the
 			// quit prompt from there.
-			if(Input.GetKeyDown(KeyCode.Escape) && !selectControlScreen.activeInHierarchy)
+			if(Input.GetKeyDown(KeyCode.Escape) && !selectControlScreen.activeInHierarchy && isPanelOpen)
 			{
 				// Undoes the freeze set when the quit prompt opened.
 				Time.timeScale = 1;
