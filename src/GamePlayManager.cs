@@ -830,6 +830,18 @@ void Start () {
 			healthpurchaseBtn [1].GetComponent<Animator> ().enabled = false;
 		}
 
+		// The pause, mission complete and mission failed screens alternate their banners while
+		// they show.
+		if (pausePanel.activeInHierarchy || pausePanelChinese.activeInHierarchy) {
+			bannerChangePause ();
+		}
+		if (missionCompletePanel [0].activeInHierarchy || missionCompletePanelChinese [0].activeInHierarchy) {
+			bannerChangeComplete ();
+		}
+		if (missionFailedPanel [0].activeInHierarchy || missionFailedPanelChinese [0].activeInHierarchy) {
+			bannerChangeFailed ();
+		}
+
 	}
 #endregion
 
