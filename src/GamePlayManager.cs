@@ -1107,10 +1107,6 @@ void Start () {
 		crossHair.SetActive(false);
 
 
-		// FindGameObjectWithTag returns null if no active object has this tag, so an "effectFade"
-		// object must be active when this runs.
-		GameObject.FindGameObjectWithTag("effectFade").SetActive (false);
-		
 		Destroy(fadeIn, 0);
 
 
@@ -1123,8 +1119,11 @@ void Start () {
 			missionFailedPanel [1].SetActive (true);
 		}
 		
-		// Losing restarts automatically. The flag makes sure only one restart load is started.
+		// Losing restarts automatically. The flag makes sure only one restart load is started, and
+		// that the fade is hidden on that first call only: this dialog is invoked again each frame
+		// until the load ends, and by then FindGameObjectWithTag finds no active "effectFade".
 		if (!isnextbtn) {
+			GameObject.FindGameObjectWithTag("effectFade").SetActive (false);
 			onRestartBtnClick();
 			isnextbtn = true;
 		}
