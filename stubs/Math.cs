@@ -104,7 +104,7 @@ namespace UnityEngine
 			double d = radians * 180.0 / Math.PI % 360.0;
 			if (d < 0)
 				d += 360.0;
-			return d >= 359.9995 ? 0 : (float)d;
+			return d >= 359.9995 ? 0 : (float)(d + 0.0);
 		}
 
 		public static Quaternion LookRotation(Vector3 forward) { return LookRotation(forward, Vector3.up); }
