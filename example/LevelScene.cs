@@ -9,7 +9,7 @@ public static partial class Scenes
 	// The weapon objects by PlayerWeapons slot.
 	static readonly string[] WeaponSlotNames = { "Weapon0", "Weapon1", "M1911", "M4", "ShotGun", "MP5", "AK47", "Weapon7", "SnipperGun" };
 	// Loaded bullets of every weapon, and none in reserve.
-	public const int LoadedBullets = 90;
+	public const int LoadedBullets = 120;
 
 	static int KillTarget(int level)
 	{

@@ -1,6 +1,7 @@
 // The console host: plays the engine's part for the game's scripts. It builds the scenes (Scenes.cs),
 // runs the frames and passes on the commands it reads from standard input, one a line:
-//   click NAME   call public method NAME on the first enabled script in an active object that has it
+//   click NAME   call public method NAME on the first enabled script in an active object that has it,
+//                as a UI button does; the frame that handles the click runs
 //   key NAME     the key (KeyCode name) is down during the next frame, which runs
 //   axis NAME V  sets an input axis (the joystick)
 //   look NAME    turns the main camera toward the object NAME
@@ -59,6 +60,7 @@ public static class Program
 		{
 			case "click":
 				Click(arg);
+				Engine.Step();
 				break;
 			case "key":
 				Engine.PressKey((KeyCode)Enum.Parse(typeof(KeyCode), arg));

@@ -140,10 +140,10 @@ public class MenuTests
 	[Fact]
 	public void M7_StartMissionShowsLoadingAndLoadsTheLevel()
 	{
-		Host h = Host.Play("click onPlayBtnClick\nclick OnMission3BtnClick\nclick SelectMissionBtn\nshow\nwait 0.04\nshow\nwait 0.06\nshow\n", "--prefs", Host.Prefs("Mission3ActivationStatus=1"));
+		Host h = Host.Play("click onPlayBtnClick\nclick OnMission3BtnClick\nclick SelectMissionBtn\nshow\nwait 0.02\nshow\nwait 0.06\nshow\n", "--prefs", Host.Prefs("Mission3ActivationStatus=1"));
 		string[] s = h.Screens;
 		Assert.Contains("LoadingScreen", s[0]);
-		Assert.Contains("LoadingText \"\"", s[0]);
+		Assert.Contains("LoadingText \"Loading.\"", s[0]);
 		Assert.Contains("LoadingText \"Loading..\"", s[1]);
 		Assert.Contains("LoadingSlider = 0.25", s[1]);
 		Assert.StartsWith("4,", s[2]);
