@@ -50,6 +50,7 @@ public static partial class Scenes
 		mainCamera.tag = "MainCamera";
 		mainCamera.transform.position = player.transform.position;
 		Camera camera = mainCamera.AddComponent<Camera>();
+		camera.fieldOfView = 50;
 		GameObject weapons = Obj("Weapons", mainCamera);
 		PlayerWeapons pw = weapons.AddComponent<PlayerWeapons>();
 		pw.weaponOrder = new GameObject[WeaponSlotNames.Length];
@@ -108,7 +109,7 @@ public static partial class Scenes
 		camMovement.camMovementPts[1].position = new Vector3(10, 1, 20);
 
 		GameObject secondCamera = Obj("SecondCamera");
-		secondCamera.transform.position = new Vector3(5, 1, 0);
+		secondCamera.transform.position = new Vector3(5, 3, 2);
 		secondCamera.AddComponent<Camera>().rect = new Rect(0.75f, 0.75f, 0.25f, 0.25f);
 		secondCamera.AddComponent<CopyCamera>().cam = camera;
 		Obj("ScorePopUp").AddComponent<EnemiesScore>();

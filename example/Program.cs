@@ -160,7 +160,7 @@ public static class Program
 			if (c is Transform)
 				continue;
 			Type type = c.GetType();
-			for (Type t = type; t != typeof(Component) && t != typeof(MonoBehaviour); t = t.BaseType)
+			for (Type t = type; t != typeof(Component); t = t.BaseType)
 			{
 				BindingFlags flags = BindingFlags.Public | BindingFlags.Instance | BindingFlags.DeclaredOnly;
 				if (t.Assembly != typeof(Component).Assembly)
@@ -181,7 +181,7 @@ public static class Program
 		if (value is string s)
 			return "\"" + s + "\"";
 		if (value is float f)
-			return f.ToString("0.###");
+			return (f + 0f).ToString("0.###");
 		if (value is IEnumerable items)
 		{
 			StringBuilder sb = new StringBuilder("[");
