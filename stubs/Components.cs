@@ -105,15 +105,13 @@ namespace UnityEngine
 
 	public class Animator : Behaviour
 	{
-		readonly Dictionary<string, bool> bools = new Dictionary<string, bool>();
+		public readonly Dictionary<string, bool> parameters = new Dictionary<string, bool>();
 
 		public string state { get; private set; }
 
 		public void Play(string stateName) { state = stateName; }
 
-		public void SetBool(string name, bool value) { bools[name] = value; }
-
-		public bool GetBool(string name) { return bools.TryGetValue(name, out bool value) && value; }
+		public void SetBool(string name, bool value) { parameters[name] = value; }
 	}
 
 	public class Sprite : Object

@@ -215,10 +215,9 @@ namespace UnityEngine
 			loading.progress = Math.Min(1, loading.progress + 0.25f);
 			if (loading.progress < 1)
 				return;
-			AsyncOperation done = loading;
-			done.isDone = true;
-			LoadScene(done.sceneIndex);
-			Report("scene " + done.sceneIndex + " loaded");
+			int index = loading.sceneIndex;
+			LoadScene(index);
+			Report("scene " + index + " loaded");
 		}
 
 		// Calls a method of a script by name, private ones too; an exception is reported with the

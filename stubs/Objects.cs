@@ -1,10 +1,8 @@
 // Stand-in for the engine's object model (UnityEngine.Object, GameObject, Component, Behaviour,
 // MonoBehaviour, Transform): only what the game's scripts and the example host use. The frame loop
 // that calls the scripts lives in Engine.cs.
-using System;
 using System.Collections;
 using System.Collections.Generic;
-using System.Reflection;
 
 namespace UnityEngine
 {

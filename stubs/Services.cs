@@ -18,7 +18,6 @@ namespace UnityEngine
 
 	public enum KeyCode
 	{
-		None = 0,
 		Escape = 27
 	}
 
@@ -43,12 +42,6 @@ namespace UnityEngine
 		}
 
 		public static bool HasKey(string key) { return ints.ContainsKey(key); }
-
-		public static void DeleteAll()
-		{
-			ints.Clear();
-			Save();
-		}
 
 		// Keeps the prefs in a file of "key=value" lines, so they survive a restart of the host.
 		public static void UseFile(string path)
@@ -91,7 +84,6 @@ namespace UnityEngine
 	public class AsyncOperation
 	{
 		public float progress { get; internal set; }
-		public bool isDone { get; internal set; }
 		internal int sceneIndex;
 	}
 
@@ -123,7 +115,6 @@ namespace UnityEngine
 	{
 		public Collider collider;
 		public Vector3 point;
-		public float distance;
 	}
 
 	public static class Physics
@@ -152,7 +143,7 @@ namespace UnityEngine
 					if (t >= 0 && t < nearest)
 					{
 						nearest = t;
-						hitInfo = new RaycastHit { collider = c, point = origin + d * t, distance = t };
+						hitInfo = new RaycastHit { collider = c, point = origin + d * t };
 					}
 				}
 			}
