@@ -7,8 +7,7 @@ using Xunit;
 // The enemies and cameras of the level scenes, E1 to E6.
 public class EnemyTests
 {
-	const string Quiet = "frsttymgameisntallation=1";
-	const string Level1 = "click onPlayBtnClick\nclick OnMission1BtnClick\nclick SelectMissionBtn\nwait 0.1\n";
+	static readonly string Level1 = Host.Level(1);
 
 	// How far from the player, on the ground, each printed position of the object is.
 	static double[] Distances(Host h, string name)
@@ -52,8 +51,7 @@ public class EnemyTests
 	[InlineData(6, "923")]
 	public void E1_EachHitCostsTheLevelsDamage(int level, string hitPoints)
 	{
-		string start = "click onPlayBtnClick\nclick OnMission" + level + "BtnClick\nclick SelectMissionBtn\nwait 0.1\n";
-		Host h = Host.Play(start + "wait 5.1\nshow Player\n", "--prefs", Host.Prefs(Quiet, "soundstatus=1", "Mission" + level + "ActivationStatus=1"));
+		Host h = Host.Play(Host.Level(level) + "wait 5.1\nshow Player\n", "--prefs", Host.Prefs(Host.Quiet, "soundstatus=1", "Mission" + level + "ActivationStatus=1"));
 		Assert.Equal(hitPoints, h.Field("FPSPlayer.hitPoints"));
 	}
 
@@ -62,7 +60,7 @@ public class EnemyTests
 	[InlineData("0", "0")]
 	public void E1_FireSoundOnlyWhileSoundIsOn(string sound, string played)
 	{
-		Host h = Host.Play(Level1 + "wait 5.1\nshow Enemy1\n", "--prefs", Host.Prefs(Quiet, "soundstatus=" + sound));
+		Host h = Host.Play(Level1 + "wait 5.1\nshow Enemy1\n", "--prefs", Host.Prefs(Host.Quiet, "soundstatus=" + sound));
 		Assert.Equal(played, h.Field("AudioSource.oneShotsPlayed"));
 	}
 
@@ -86,7 +84,7 @@ public class EnemyTests
 	[InlineData("SnipperGununlocked", "onSinpperGunbtnClick", "1")]
 	public void E2_EnemyHealthFollowsTheWeaponInHand(string key, string button, string health)
 	{
-		Host h = Host.Play("click " + button + "\n" + Level1 + "wait 3.2\nshow Enemy5\n", "--prefs", Host.Prefs(Quiet, (key ?? "none") + "=1"));
+		Host h = Host.Play("click " + button + "\n" + Level1 + "wait 3.2\nshow Enemy5\n", "--prefs", Host.Prefs(Host.Quiet, (key ?? "none") + "=1"));
 		Assert.Equal(health, h.Field("EnemiesDeath.enemyhealth"));
 	}
 
@@ -105,7 +103,7 @@ public class EnemyTests
 	[Fact]
 	public void E3_NoHandOffInLevelsThreeAndFour()
 	{
-		Host h = Host.Play("click onPlayBtnClick\nclick OnMission3BtnClick\nclick SelectMissionBtn\nwait 0.5\nshow CamRig\n", "--prefs", Host.Prefs(Quiet, "Mission3ActivationStatus=1"));
+		Host h = Host.Play(Host.Level(3) + "wait 0.4\nshow CamRig\n", "--prefs", Host.Prefs(Host.Quiet, "Mission3ActivationStatus=1"));
 		Assert.Equal("False", h.Field("CamMovement.enabled"));
 		Assert.Equal("True", h.Field("EnemyPatrol.mov"));
 		Assert.Equal("True", h.Field("EnemyPatrol.patrol"));
@@ -152,7 +150,7 @@ public class EnemyTests
 	[InlineData("--lang English", "", "0", "0")]
 	public void E6_JoystickDrivesMovementOnAndroidWhileUnlocked(string platform, string before, string moveX, string moveY)
 	{
-		Host h = Host.Play("click onPlayBtnClick\nclick OnMission1BtnClick\nclick SelectMissionBtn\nwait 0.1\n" + before + "axis Horizontal 0.5\naxis Vertical 0.3\nwait 0.02\nshow InputControl\n", platform.Split(' '));
+		Host h = Host.Play(Level1 + before + "axis Horizontal 0.5\naxis Vertical 0.3\nwait 0.02\nshow InputControl\n", platform.Split(' '));
 		Assert.Equal(moveX, h.Field("InputControl.moveX"));
 		Assert.Equal(moveY, h.Field("InputControl.moveY"));
 	}

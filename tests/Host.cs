@@ -15,7 +15,11 @@ public sealed class Host
 	public string Out { get; private set; }
 	public string Err { get; private set; }
 
-	public const string EnterLevel = "click onPlayBtnClick\nclick SelectMissionBtn\nwait 0.2\n";
+	// Prefs of a game launched before, so the first-launch seeding does not run.
+	public const string Quiet = "frsttymgameisntallation=1";
+
+	// Enters level n from the menu, as a player does.
+	public static string Level(int n) { return "click onPlayBtnClick\nclick OnMission" + n + "BtnClick\nclick SelectMissionBtn\nwait 0.1\n"; }
 
 	public static Host Play(string commands, params string[] args)
 	{

@@ -4,13 +4,9 @@ using Xunit;
 // The level scenes' jobs, G1 to G11, driven through the example host from the menu.
 public class LevelTests
 {
-	const string Quiet = "frsttymgameisntallation=1";
-	// Enters level 1 from the menu, as a player does.
-	const string Level1 = "click onPlayBtnClick\nclick OnMission1BtnClick\nclick SelectMissionBtn\nwait 0.1\n";
+	static readonly string Level1 = Host.Level(1);
 	// Waits for the first wave to reach its first points.
 	const string WaveIn = "wait 6\n";
-
-	static string Level(int n) { return "click onPlayBtnClick\nclick OnMission" + n + "BtnClick\nclick SelectMissionBtn\nwait 0.1\n"; }
 
 	[Fact]
 	public void G1_LevelStartsWithItsTargetMusicPistolAndFirstWaveAfterThreeSeconds()
@@ -36,7 +32,7 @@ public class LevelTests
 	[InlineData("SnipperGununlocked", "onSinpperGunbtnClick", "SnipperGun", "8")]
 	public void G1_SelectedWeaponIsEquippedInItsSlot(string key, string button, string weapon, string slot)
 	{
-		string prefs = Host.Prefs(Quiet, (key ?? "none") + "=1");
+		string prefs = Host.Prefs(Host.Quiet, (key ?? "none") + "=1");
 		Host h = Host.Play("click " + button + "\n" + Level1 + "show\nshow Weapons\n", "--prefs", prefs);
 		Assert.Contains("      " + weapon + "\n", h.Screens[0]);
 		Assert.Equal(slot, h.Field("PlayerWeapons.currentWeapon"));
@@ -45,7 +41,7 @@ public class LevelTests
 	[Fact]
 	public void G2_HudShowsCoinsAmmoKillsAndHealth()
 	{
-		Host h = Host.Play(Level1 + WaveIn + "look Enemy1\nclick Fire\nclick Fire\nclick Fire\nwait 0.02\nshow\nshow BuyHealthBtn\nwait 18\nshow\nshow BuyHealthBtn\n", "--prefs", Host.Prefs(Quiet, "totalCoins=750"));
+		Host h = Host.Play(Level1 + WaveIn + "look Enemy1\nclick Fire\nclick Fire\nclick Fire\nwait 0.02\nshow\nshow BuyHealthBtn\nwait 18\nshow\nshow BuyHealthBtn\n", "--prefs", Host.Prefs(Host.Quiet, "totalCoins=750"));
 		string first = h.Screens[0];
 		Assert.Contains("CoinsText \"750\"", first);
 		Assert.Contains("AmmoText \"117 / 0\"", first);
@@ -81,7 +77,7 @@ public class LevelTests
 	[Fact]
 	public void G4_KillingTheWaveCompletesTheMissionAndLoadsTheNext()
 	{
-		string prefs = Host.Prefs(Quiet);
+		string prefs = Host.Prefs(Host.Quiet);
 		Host h = Host.Play(Level1 + WaveIn + Host.KillWave(12, 3) + "wait 0.1\nshow\nwait 2.7\n" + Host.Repeat("wait 0.02\nshow\n", 15) + "show Weapons\n", "--prefs", prefs);
 		string[] s = h.Screens;
 		Assert.Contains("MessageText \"WELLDONE\"", s[0]);
@@ -106,8 +102,8 @@ public class LevelTests
 	[InlineData(6, 35, 8000, "1,", null, null)]
 	public void G4_EachLevelHasItsTargetRewardAndNext(int level, int target, int reward, string nextScene, string weaponKey, string missionKey)
 	{
-		string prefs = Host.Prefs(Quiet, "Mission" + level + "ActivationStatus=1");
-		Host h = Host.Play(Level(level) + "show\n" + WaveIn + Host.KillWave(target, 3) + "wait 0.1\nshow\nwait 4.6\nshow\n", "--prefs", prefs);
+		string prefs = Host.Prefs(Host.Quiet, "Mission" + level + "ActivationStatus=1");
+		Host h = Host.Play(Host.Level(level) + "show\n" + WaveIn + Host.KillWave(target, 3) + "wait 0.1\nshow\nwait 4.6\nshow\n", "--prefs", prefs);
 		string[] s = h.Screens;
 		Assert.Contains("KillsText \"" + target + " / " + target + "\"", s[0]);
 		Assert.Contains(level == 6 ? "MORE LEVELS ARE COMING SOON" : "WELLDONE", s[1]);
@@ -140,7 +136,7 @@ public class LevelTests
 	[Fact]
 	public void G5_RestartEquipsTheLevelsPresetWeapon()
 	{
-		Host h = Host.Play(Level(2) + "show Weapons\nwait 25\nshow Weapons\n", "--prefs", Host.Prefs(Quiet, "Mission2ActivationStatus=1"));
+		Host h = Host.Play(Host.Level(2) + "show Weapons\nwait 25\nshow Weapons\n", "--prefs", Host.Prefs(Host.Quiet, "Mission2ActivationStatus=1"));
 		Assert.Equal("2", h.Field("PlayerWeapons.currentWeapon"));
 		Assert.Equal("6", h.Field("PlayerWeapons.currentWeapon", 1));
 		Assert.Equal(2, h.Err.Split("scene 3 loaded").Length - 1);
@@ -193,7 +189,7 @@ public class LevelTests
 	[Fact]
 	public void G8_HealthCostsAThousandCoins()
 	{
-		string prefs = Host.Prefs(Quiet, "totalCoins=1500");
+		string prefs = Host.Prefs(Host.Quiet, "totalCoins=1500");
 		Host h = Host.Play(Level1 + WaveIn + "wait 2\nclick onBuyHealthBtnClick\nshow\nshow Player\nclick onBuyHealthBtnClick\nshow\nwait 4\nshow\n", "--prefs", prefs);
 		string[] s = h.Screens;
 		Assert.Contains("HealthMessage \"HEALTH RESTORED\"", s[0]);
@@ -210,7 +206,7 @@ public class LevelTests
 	[Fact]
 	public void G9_StoreBuysAndTheSelectionIsInHandTheNextFrame()
 	{
-		string prefs = Host.Prefs(Quiet, "totalCoins=5000");
+		string prefs = Host.Prefs(Host.Quiet, "totalCoins=5000");
 		Host h = Host.Play(Level1 + "click OnShopBtnClick\nshow InputControl\nclick onM4btnClick\nclick onPurchasePopUpBuyBtnClick\nshow\nclick onPurchasePopUpCrossBtnClick\nclick onM4btnClick\nclick OnselectBtnClick\nshow\nshow InputControl\n", "--prefs", prefs);
 		Assert.Equal("True", h.Field("InputControl.lockControls"));
 		Assert.Contains("PurchasingTextMessage \"SUCCESSFULL\"", h.Screens[0]);
@@ -239,7 +235,7 @@ public class LevelTests
 	[Fact]
 	public void G10_AnEmptySelectedWeaponFallsBackToThePistol()
 	{
-		Host h = Host.Play("click onAK47btnClick\n" + Level1 + "show Weapons\n" + Host.Repeat("click Fire\n", 120) + "wait 5\nshow\nshow Weapons\n", "--prefs", Host.Prefs(Quiet, "AK47unlocked=1"));
+		Host h = Host.Play("click onAK47btnClick\n" + Level1 + "show Weapons\n" + Host.Repeat("click Fire\n", 120) + "wait 5\nshow\nshow Weapons\n", "--prefs", Host.Prefs(Host.Quiet, "AK47unlocked=1"));
 		Assert.Equal("6", h.Field("PlayerWeapons.currentWeapon"));
 		Assert.Equal("2", h.Field("PlayerWeapons.currentWeapon", 1));
 		Assert.Contains("AmmoText \"120 / 0\"", h.Screens[0]);
@@ -250,7 +246,7 @@ public class LevelTests
 	[Fact]
 	public void G11_FpsCounterFacebookAndCash()
 	{
-		string prefs = Host.Prefs(Quiet, "totalCoins=10");
+		string prefs = Host.Prefs(Host.Quiet, "totalCoins=10");
 		Host h = Host.Play(Level1 + "click testingfpsBtn\nshow\nclick testingfpsBtn\nshow\nclick onFbBtnClick\nclick onCashBtnClick\n", "--prefs", prefs);
 		Assert.Contains("FPSCounter", h.Screens[0]);
 		Assert.Contains("FPSText", h.Screens[0]);
