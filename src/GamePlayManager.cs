@@ -440,7 +440,7 @@ void Start () {
 			// Pause and resume share the Escape key but are told apart by isGamePause. Both are
 			// blocked while the store is open, where Escape closes the store or the purchase popup
 			// instead.
-			if (Input.GetKeyDown (KeyCode.Escape) && !isGamePause && !storePanel.activeInHierarchy) {
+			if (Input.GetKeyDown (KeyCode.Escape) && !isGamePause && !storePanel.activeInHierarchy && !storePanelChinese.activeInHierarchy) {
 				if (Application.systemLanguage == SystemLanguage.Chinese) {
 					
 					pausePanelChinese.SetActive (true);
@@ -462,7 +462,7 @@ void Start () {
 				// timeScale is set to 0 through Invoke rather than directly, so it lands after the
 				// rest of this frame. Invoke with delay 0 still runs under scaled time.
 				Invoke ("timescale", 0f);
-			} else if (Input.GetKeyDown (KeyCode.Escape) && isGamePause && !storePanel.activeInHierarchy) {
+			} else if (Input.GetKeyDown (KeyCode.Escape) && isGamePause && !storePanel.activeInHierarchy && !storePanelChinese.activeInHierarchy) {
 				Time.timeScale = 1;
 
 				pausePanel.SetActive (false);
@@ -490,11 +490,11 @@ void Start () {
 			}
 			// Store Escape only closes the store when no purchase popup is open. Otherwise the
 			// next check closes just the popup, so one press backs out a single layer.
-			if (Input.GetKeyDown (KeyCode.Escape) && storePanel.activeInHierarchy && !purchasePopUp.activeInHierarchy) {
+			if (Input.GetKeyDown (KeyCode.Escape) && (storePanel.activeInHierarchy || storePanelChinese.activeInHierarchy) && !purchasePopUp.activeInHierarchy && !purchasePopUpChinese.activeInHierarchy) {
 				backFromStorePanel();
 				InputControl.lockControls = false;
 			}
-			if (Input.GetKeyDown (KeyCode.Escape) && purchasePopUp.activeInHierarchy) {
+			if (Input.GetKeyDown (KeyCode.Escape) && (purchasePopUp.activeInHierarchy || purchasePopUpChinese.activeInHierarchy)) {
 				onPurchasePopUpCrossBtnClick();
 			}
 

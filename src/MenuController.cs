@@ -614,9 +614,8 @@ public class MenuController : MonoBehaviour {
 		// then activate Mission panel
 		if(StorePanel.activeInHierarchy||StorePanelChinese.activeInHierarchy)
 		{
-			// Only the English pop-up is checked here. The Chinese pop-up does not block this
-			// path.
-			if(Input.GetKeyDown(KeyCode.Escape) && !purchasePopUp.activeInHierarchy)
+			// An open pop-up in either language blocks this path; the next check closes it.
+			if(Input.GetKeyDown(KeyCode.Escape) && !purchasePopUp.activeInHierarchy && !purchasePopUpChinese.activeInHierarchy)
 			{	
 				StorePanel.SetActive(false);
 				StorePanelChinese.SetActive(false);
@@ -633,7 +632,7 @@ public class MenuController : MonoBehaviour {
 		// if purchase popup is active
 		// and players presses escape key
 		// deactivate purchase popup
-		if(purchasePopUp.activeInHierarchy && Input.GetKeyDown(KeyCode.Escape))
+		if((purchasePopUp.activeInHierarchy || purchasePopUpChinese.activeInHierarchy) && Input.GetKeyDown(KeyCode.Escape))
 		{
 			// Closing through the cross handler also clears isWeaponBtnsLock, so the weapon
 			// buttons respond again.

@@ -218,10 +218,12 @@ public class LevelTests
 		h.NoExceptions();
 	}
 
-	[Fact]
-	public void G9_EscapeClosesThePopUpFirstThenTheStoreWithoutPausing()
+	[Theory]
+	[InlineData("English")]
+	[InlineData("Chinese")]
+	public void G9_EscapeClosesThePopUpFirstThenTheStoreWithoutPausing(string lang)
 	{
-		Host h = Host.Play(Level1 + "click OnShopBtnClick\nclick onSinpperGunbtnClick\nkey Escape\nshow\nkey Escape\nshow\nclick backFromStorePanel\nclick OnShopBtnClick\nclick backFromStorePanel\nshow\n");
+		Host h = Host.Play(Level1 + "click OnShopBtnClick\nclick onSinpperGunbtnClick\nkey Escape\nshow\nkey Escape\nshow\nclick backFromStorePanel\nclick OnShopBtnClick\nclick backFromStorePanel\nshow\n", "--lang", lang);
 		string[] s = h.Screens;
 		Assert.DoesNotContain("PurchasePopUp", s[0]);
 		Assert.Contains("StorePanel", s[0]);

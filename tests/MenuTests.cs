@@ -208,10 +208,12 @@ public class MenuTests
 		Assert.Equal(1, Host.ReadPrefs(exact)[key]);
 	}
 
-	[Fact]
-	public void M8_WeaponButtonsWaitWhileThePopUpIsOpenAndEscapeBacksOutOneLayer()
+	[Theory]
+	[InlineData("English")]
+	[InlineData("Chinese")]
+	public void M8_WeaponButtonsWaitWhileThePopUpIsOpenAndEscapeBacksOutOneLayer(string lang)
 	{
-		Host h = Host.Play(OpenStore + "click onAK47btnClick\nclick onM4btnClick\nshow\nkey Escape\nshow\nclick onM4btnClick\nshow\nclick onPurchasePopUpCrossBtnClick\nkey Escape\nshow\n", "--no-gyro");
+		Host h = Host.Play(OpenStore + "click onAK47btnClick\nclick onM4btnClick\nshow\nkey Escape\nshow\nclick onM4btnClick\nshow\nclick onPurchasePopUpCrossBtnClick\nkey Escape\nshow\n", "--no-gyro", "--lang", lang);
 		string[] s = h.Screens;
 		Assert.Contains("CoinsText \"4000\"", s[0]);
 		Assert.Contains("PreviewAK47", s[0]);
