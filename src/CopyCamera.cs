@@ -15,11 +15,11 @@ public class CopyCamera : MonoBehaviour {
         Vector3 transformPos = cam.transform.position;
         transformPos.x = transform.position.x;
 
-        transform.position = transformPos;
-        // CopyFrom also overwrites the viewport rect, so this camera's own screen area is saved
-        // and restored.
+        // CopyFrom also overwrites the viewport rect and the transform, so this camera's own
+        // screen area is saved and restored, and its position with its own x is set after it.
         Rect rect = GetComponent<Camera>().rect;
         GetComponent<Camera>().CopyFrom(cam);
         GetComponent<Camera>().rect = rect;
+        transform.position = transformPos;
 	}
 }

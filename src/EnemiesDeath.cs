@@ -31,6 +31,7 @@ public class EnemiesDeath : MonoBehaviour {
         if (enemyhealth <= 0.5f)
         {
             GetComponent<EnemyAI>().enabled = false;
+            GetComponent<EnemyAI>().CancelInvoke("EnemyRaycasting");
             GetComponent<AnimationController>().UpdateAnimation(AnimationType.Fall);
             GetComponent<EnemyAI>().localSpeed = 0;
             GetComponent<Rigidbody>().constraints = RigidbodyConstraints.FreezeAll;

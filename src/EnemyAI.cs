@@ -56,6 +56,7 @@ void Update ()
 									// both after 5 s.
 									GetComponent<Rigidbody>().constraints = RigidbodyConstraints.FreezeAll;
 									GetComponent<Rigidbody>().isKinematic = true;
+									if(!IsInvoking("scndtargetpoint"))
 										Invoke("scndtargetpoint",5);
 					}
 					else
@@ -73,6 +74,7 @@ void Update ()
 											GetComponent<Rigidbody>().constraints = RigidbodyConstraints.FreezeAll;
 											GetComponent<Rigidbody>().isKinematic = true;
 											Attack();
+											if(!IsInvoking("frsttargetpoint"))
 												Invoke("frsttargetpoint",5);
 							}
 					}
@@ -118,7 +120,7 @@ void Attack()
 		if(isAttackAnimationStart == false)
 		{
 				// Starts only once per enemy. After that a ray is cast every 0.5 s, even while the
-				// enemy runs, and nothing here stops it.
+				// enemy runs, until EnemiesDeath cancels it when the enemy dies.
 				InvokeRepeating("EnemyRaycasting",0,0.5f);
 				isAttackAnimationStart = true;
 		}

@@ -26,8 +26,11 @@ namespace UnityEngine
 			}
 		}
 
+		// Like the engine's, it also moves this camera to the other one's position and rotation.
 		public void CopyFrom(Camera other)
 		{
+			transform.position = other.transform.position;
+			transform.rotation = other.transform.rotation;
 			rect = other.rect;
 			fieldOfView = other.fieldOfView;
 		}

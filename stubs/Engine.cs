@@ -27,6 +27,7 @@ namespace UnityEngine
 			public string method;
 			public float due;
 			public float repeat;
+			public bool cancelled;
 		}
 
 		class Routine
@@ -113,12 +114,27 @@ namespace UnityEngine
 			invokes.Enqueue(new Invocation { target = target, method = method, due = Time.time + delay, repeat = repeat }, (Time.time + delay, sequence++));
 		}
 
+		internal static bool IsInvoking(MonoBehaviour target, string method)
+		{
+			foreach ((Invocation inv, (float, long) key) in invokes.UnorderedItems)
+				if (inv.target == target && inv.method == method && !inv.cancelled)
+					return true;
+			return false;
+		}
+
+		internal static void CancelInvoke(MonoBehaviour target, string method)
+		{
+			foreach ((Invocation inv, (float, long) key) in invokes.UnorderedItems)
+				if (inv.target == target && inv.method == method)
+					inv.cancelled = true;
+		}
+
 		static void RunInvokes()
 		{
 			while (invokes.TryPeek(out Invocation inv, out (float due, long seq) key) && key.due <= Time.time)
 			{
 				invokes.Dequeue();
-				if (inv.target.destroyed)
+				if (inv.target.destroyed || inv.cancelled)
 					continue;
 				if (inv.repeat >= 0)
 				{

@@ -138,6 +138,10 @@ namespace UnityEngine
 
 		public void InvokeRepeating(string methodName, float time, float repeatRate) { Engine.AddInvoke(this, methodName, time, repeatRate); }
 
+		public bool IsInvoking(string methodName) { return Engine.IsInvoking(this, methodName); }
+
+		public void CancelInvoke(string methodName) { Engine.CancelInvoke(this, methodName); }
+
 		public void StartCoroutine(IEnumerator routine) { Engine.StartCoroutine(this, routine); }
 
 		public static void print(object message) { Debug.Log(message); }

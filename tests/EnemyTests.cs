@@ -26,7 +26,7 @@ public class EnemyTests
 	[Fact]
 	public void E1_EnemyRunsToItsFirstPointAttacksThenMovesToTheSecond()
 	{
-		Host h = Host.Play(Level1 + "wait 3.5\nshow Enemy1\nwait 2.5\nshow Enemy1\n" + Host.Repeat("wait 0.02\nshow MuzzleFlash\n", 20) + "wait 4.2\nshow Enemy1\nwait 1.5\nshow Enemy1\n");
+		Host h = Host.Play(Level1 + "wait 3.5\nshow Enemy1\nwait 2.5\nshow Enemy1\n" + Host.Repeat("wait 0.02\nshow MuzzleFlash\n", 20) + "wait 4.2\nshow Enemy1\nwait 1.5\nshow Enemy1\nwait 6\nshow Enemy1\n");
 		double[] d = Distances(h, "Enemy1");
 		Assert.Equal("\"Run\"", h.Field("Animator.state"));
 		Assert.InRange(d[0], 20.5, 29.5);
@@ -38,6 +38,11 @@ public class EnemyTests
 		Assert.InRange(d[2], 14.5, 19.5);
 		Assert.Equal("\"Shoot\"", h.Field("Animator.state", 3));
 		Assert.InRange(d[3], 13.5, 14.6);
+		// Each point holds the enemy still while it shoots, even after the first round trip.
+		Assert.Equal("FreezeAll", h.Field("Rigidbody.constraints", 3));
+		Assert.Equal("\"Shoot\"", h.Field("Animator.state", 4));
+		Assert.InRange(d[4], 19.5, 20.5);
+		Assert.Equal("FreezeAll", h.Field("Rigidbody.constraints", 4));
 		h.NoExceptions();
 	}
 
@@ -75,6 +80,8 @@ public class EnemyTests
 		Assert.Equal("True", h.Field("Rigidbody.isKinematic"));
 		Assert.Contains("Enemy3: active True", h.Out);
 		Assert.Contains("Enemy3: no such object", h.Out);
+		// A dead enemy shoots no more.
+		Assert.Equal(h.Field("AudioSource.oneShotsPlayed"), h.Field("AudioSource.oneShotsPlayed", 1));
 		h.NoExceptions();
 	}
 
