@@ -479,6 +479,7 @@ void Start () {
 				crossHair.SetActive (true);
 				isGamePause = false;
 				isGameRunningStatus = true;
+				animatorcontrols ();
 				if (PlayerPrefs.GetInt("musicstatus") == 1) {
 				GetComponent<AudioSource> ().Play ();
 				}
@@ -773,7 +774,10 @@ void Start () {
 			}
 			textOutOfAmmo [0].SetActive (true);
 			textOutOfAmmo [1].SetActive (true);
-			Invoke ("missionfailed", 2f);
+			// Scheduled once: this block runs every frame until the restart loads.
+			if (!isMissionFailed && !IsInvoking ("missionfailed")) {
+				Invoke ("missionfailed", 2f);
+			}
 
 			// Disabling the weapons object stops any further firing or switching once the mission
 			// is lost.
@@ -805,7 +809,10 @@ void Start () {
 			GetComponent<AudioSource> ().Pause ();
 			isGameRunningStatus = false;
 		
-			Invoke ("MissionFailedDialog", 0.85f);
+			// isnextbtn is set by the first dialog, so it is scheduled only once.
+			if (!isnextbtn && !IsInvoking ("MissionFailedDialog")) {
+				Invoke ("MissionFailedDialog", 0.85f);
+			}
 		}
 		// While paused in a running mission, input stays locked every frame, so other scripts
 		// cannot unlock it.
@@ -846,8 +853,8 @@ void Start () {
 #endregion
 
 	/// <summary>
-	/// Re-enables the control animators that pausing switches off. It is used with a delay of 0 so
-	/// the parameter changes in the same frame are applied.
+	/// Re-enables the control animators that pausing switches off, on resume. When a mission ends
+	/// it is used with a delay of 0 so the parameter changes in the same frame are applied.
 	/// </summary>
 	void animatorcontrols(){
 		guiControls [0].GetComponent<Animator> ().enabled = true;
@@ -1119,9 +1126,8 @@ void Start () {
 			missionFailedPanel [1].SetActive (true);
 		}
 		
-		// Losing restarts automatically. The flag makes sure only one restart load is started, and
-		// that the fade is hidden on that first call only: this dialog is invoked again each frame
-		// until the load ends, and by then FindGameObjectWithTag finds no active "effectFade".
+		// Losing restarts automatically. The flag makes sure only one restart load is started and
+		// the fade is hidden once; it also stops Update from scheduling this dialog again.
 		if (!isnextbtn) {
 			GameObject.FindGameObjectWithTag("effectFade").SetActive (false);
 			onRestartBtnClick();
@@ -1221,6 +1227,7 @@ void Start () {
 		isGamePause = false;
 		isGameRunningStatus = true;
 		crossHair.SetActive (true);
+		animatorcontrols ();
 
 		shopBtn.GetComponent<Animator> ().SetBool ("GunChangerBtnActive", true);
 		if (PlayerPrefs.GetInt("musicstatus") == 1) {
