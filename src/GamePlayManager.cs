@@ -210,23 +210,23 @@ void Start () {
 
 
 		if (MenuController.CurrentLevel ==1) {
-			NoOfEnemiesKilled=12;
-			TotalNoOfEnemies =12;
+			NoOfEnemiesKilled=GameConstants.TARGET_KILLS_MISSION_LEVEL_1;
+			TotalNoOfEnemies =GameConstants.TARGET_KILLS_MISSION_LEVEL_1;
 		} else if (MenuController.CurrentLevel ==2) {
-			NoOfEnemiesKilled=15;
-			TotalNoOfEnemies =15;
+			NoOfEnemiesKilled=GameConstants.TARGET_KILLS_MISSION_LEVEL_2;
+			TotalNoOfEnemies =GameConstants.TARGET_KILLS_MISSION_LEVEL_2;
 		} else if (MenuController.CurrentLevel ==3) {
-			NoOfEnemiesKilled=20;
-			TotalNoOfEnemies =20;
+			NoOfEnemiesKilled=GameConstants.TARGET_KILLS_MISSION_LEVEL_3;
+			TotalNoOfEnemies =GameConstants.TARGET_KILLS_MISSION_LEVEL_3;
 		}else if (MenuController.CurrentLevel ==4) {
-			NoOfEnemiesKilled=22;
-			TotalNoOfEnemies =22;
+			NoOfEnemiesKilled=GameConstants.TARGET_KILLS_MISSION_LEVEL_4;
+			TotalNoOfEnemies =GameConstants.TARGET_KILLS_MISSION_LEVEL_4;
 		}else if (MenuController.CurrentLevel ==5) {
-			NoOfEnemiesKilled=30;
-			TotalNoOfEnemies =30;
+			NoOfEnemiesKilled=GameConstants.TARGET_KILLS_MISSION_LEVEL_5;
+			TotalNoOfEnemies =GameConstants.TARGET_KILLS_MISSION_LEVEL_5;
 		} else if (MenuController.CurrentLevel ==6) {
-			NoOfEnemiesKilled=35;
-			TotalNoOfEnemies =35;
+			NoOfEnemiesKilled=GameConstants.TARGET_KILLS_MISSION_LEVEL_6;
+			TotalNoOfEnemies =GameConstants.TARGET_KILLS_MISSION_LEVEL_6;
 		}
 
 
