@@ -42,7 +42,7 @@ void Update ()
 										Vector3 fwd = Enemy.forward;
 										// Moves at a fixed 5 units per second. With deltaTime 0.02
 										// that is 0.1 units per step.
-										GetComponent<Rigidbody>().MovePosition(new Vector3(GetComponent<Rigidbody>().position.x,GetComponent<Rigidbody>().position.y,GetComponent<Rigidbody>().position.z) + fwd * Time.deltaTime * 5f);
+										GetComponent<Rigidbody>().MovePosition(GetComponent<Rigidbody>().position + fwd * Time.deltaTime * 5f);
 										muzzelFlash.SetActive(false);
 				}
 				else 
@@ -66,7 +66,7 @@ void Update ()
 										Enemy.LookAt(EnemyTargetPoint2);
 										anim.UpdateAnimation(AnimationType.Run);
 										Vector3 fwd = Enemy.forward;
-										GetComponent<Rigidbody>().MovePosition(new Vector3(GetComponent<Rigidbody>().position.x,GetComponent<Rigidbody>().position.y,GetComponent<Rigidbody>().position.z) + fwd * Time.deltaTime * 5f);
+										GetComponent<Rigidbody>().MovePosition(GetComponent<Rigidbody>().position + fwd * Time.deltaTime * 5f);
 										muzzelFlash.SetActive(false);
 						}
 							else 
